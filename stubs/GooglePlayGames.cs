@@ -80,7 +80,7 @@ namespace GooglePlayGames {
 
         static void Log(string message) {
             if (DebugLogEnabled) {
-                Debug.Log(" [Play Games Plugin] " + message);
+                Debug.Log("[Play Games Plugin] " + message);
             }
         }
 
